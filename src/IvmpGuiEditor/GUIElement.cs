@@ -166,6 +166,7 @@ namespace IvmpGuiEditor
                     (GuiControl as Label).Size = new Size(100, 30);
                     (GuiControl as Label).AutoSize = true;
                     (GuiControl as Label).Text = this.GuiText;
+                    (GuiControl as Label).Size = (GuiControl as Label).PreferredSize;
                     (GuiControl as Label).AutoSize = false;
                     (GuiControl as Label).Font = new System.Drawing.Font(new FontFamily("tahoma"), 8f,
                         FontStyle.Bold);
@@ -323,17 +324,20 @@ namespace IvmpGuiEditor
             return GuiPropertiesValues[find(name)];
         }
         /// <summary>
-        /// Writes the element as an INI node named after its type; each property becomes a
-        /// "Property" entry holding key and value joined by '|'.
+        /// Writes the element as an INI node named after its variable name, with its type in
+        /// "GuiTypeName", so Load(node, node.Name) reads it back; a null text or parent is written
+        /// as C_NULL, and each property becomes a "Property" entry holding key and value joined by
+        /// '|'.
         /// </summary>
         public ININode Save()
         {
-            ININode n = new ININode(GuiTypeName, false);
+            ININode n = new ININode(GuiVariableName, false);
+            n.AddValue(new INIValue("GuiTypeName", GuiTypeName));
             n.AddValue(new INIValue("GuiSize", GuiSize.ToString()));
             n.AddValue(new INIValue("GuiPosition", GuiPosition.ToString()));
             n.AddValue(new INIValue("GuiInitArgs", GuiInitArgs));
-            n.AddValue(new INIValue("GuiText", GuiText));
-            n.AddValue(new INIValue("GuiParent", this.GuiParent));
+            n.AddValue(new INIValue("GuiText", GuiText ?? C_NULL));
+            n.AddValue(new INIValue("GuiParent", this.GuiParent ?? C_NULL));
             n.AddValue(new INIValue("GuiVisible", GuiVisible.ToString().ToLower()));
             foreach (string s in GuiPropertiesKeys)
                 n.AddValue(new INIValue("Property", s + '|' +
@@ -341,7 +345,7 @@ namespace IvmpGuiEditor
             return n;
         }
         /// <summary>
-        /// A property value that itself contains '|' is cut at the first one, and a value with no
+        /// A property entry is split at its first '|', so a value may hold '|'; an entry with no
         /// '|' fails on spl[1].
         /// </summary>
         public static GUIElement Load(ININode nd, string variableName)
@@ -365,7 +369,7 @@ namespace IvmpGuiEditor
             {
                 if (ini.Name == "Property")
                 {
-                    string[] spl = ini.Value.Split('|');
+                    string[] spl = ini.Value.Split(new char[] { '|' }, 2);
                     e.GuiPropertiesKeys.Add(spl[0]);
                     e.GuiPropertiesValues.Add(spl[1]);
                 }
