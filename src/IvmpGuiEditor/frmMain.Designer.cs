@@ -310,28 +310,28 @@ namespace IvmpGuiEditor
         private System.Windows.Forms.ToolStripMenuItem mnuFile;
         private System.Windows.Forms.ToolStripMenuItem mnuOpen;
         private System.Windows.Forms.ToolStripMenuItem mnuSave;
-        internal System.Windows.Forms.ToolStripMenuItem mnuInsert;
+        private System.Windows.Forms.ToolStripMenuItem mnuInsert;
         private System.Windows.Forms.ToolStripMenuItem mnuCode;
         private System.Windows.Forms.ToolStripMenuItem mnuGenerate;
         private System.Windows.Forms.Label lblGuiName;
         internal System.Windows.Forms.TextBox txtGuiName;
         internal System.Windows.Forms.Panel pnlSurface;
         private System.Windows.Forms.Label lblVariableName;
-        internal System.Windows.Forms.TextBox txtVariableName;
+        private System.Windows.Forms.TextBox txtVariableName;
         private System.Windows.Forms.Label lblText;
         internal System.Windows.Forms.TextBox txtText;
         private System.Windows.Forms.Label lblInitArgs;
-        internal System.Windows.Forms.TextBox txtInitArgs;
+        private System.Windows.Forms.TextBox txtInitArgs;
         private System.Windows.Forms.Label lblPosition;
         internal System.Windows.Forms.TextBox txtPosition;
         private System.Windows.Forms.Label lblSize;
         internal System.Windows.Forms.TextBox txtSize;
         internal System.Windows.Forms.CheckBox chkVisible;
-        internal System.Windows.Forms.Button btnApply;
+        private System.Windows.Forms.Button btnApply;
         private System.Windows.Forms.Label lblProperty;
         internal System.Windows.Forms.TextBox txtPropertyKey;
         internal System.Windows.Forms.TextBox txtPropertyValue;
         internal System.Windows.Forms.Button btnSetProperty;
-        internal System.Windows.Forms.TextBox txtCode;
+        private System.Windows.Forms.TextBox txtCode;
     }
 }
