@@ -264,12 +264,14 @@ namespace IvmpGuiEditor
         {
             string result = GuiVariableName + " " + assignAction + " " + GuiTypeName + "("
                 + GuiInitArgs + ");\r\n";
+            // The text goes into a script string literal, so its backslashes and quotes are escaped.
+            string text = GuiText?.Replace("\\", "\\\\").Replace("\"", "\\\"");
             // Images have no text, and a checkbox label is set through the Text property below
             // rather than setText.
             if (GuiText != null && GuiTypeName.ToLower()!="guiimage" && GuiTypeName.ToLower()!="guicheckbox")
-                result += GuiVariableName + ".setText(\"" + GuiText + "\");\r\n";
+                result += GuiVariableName + ".setText(\"" + text + "\");\r\n";
             if (GuiTypeName.ToLower() == "guicheckbox")
-                result += GuiVariableName + ".setProperty(\"Text\", \"" + GuiText + "\");\r\n";
+                result += GuiVariableName + ".setProperty(\"Text\", \"" + text + "\");\r\n";
             if (GuiParent != null)
                 result += GuiVariableName + ".setParent(" + GuiParent.Replace(C_GUI,
                     frmMain.GuiName) + ".getName());\r\n";
