@@ -9,17 +9,17 @@ namespace Lanrolia
     /// </summary>
     public class MoveControlAgent
     {
-        private Control _c = null;
-        private bool _a = false;
+        private Control _control = null;
+        private bool _enabled = false;
         private bool down = false;
-        private int cex = 0, cey = 0, dox = 0, doy = 0;
+        private int cex = 0, cey = 0, offsetX = 0, offsetY = 0;
         private Point was = new Point();
-        public MoveControlAgent(Control forW)
+        public MoveControlAgent(Control control)
         {
-            _c = forW;
+            _control = control;
         }
-        public Control Ctrl { get { return _c; } }
-        public bool Enabled { get { return _a; } set { _a = value; } }
+        public Control Ctrl { get { return _control; } }
+        public bool Enabled { get { return _enabled; } set { _enabled = value; } }
         public bool MovingNow { get { return down; } }
         public void InstallTo(Control[] receiverCtrls)
         {
@@ -30,8 +30,8 @@ namespace Lanrolia
                 c.MouseUp += new MouseEventHandler(c_MouseUp);
                 c.Cursor = Cursors.SizeAll;
             }
-            _a = true;
-            was = _c.Location;
+            _enabled = true;
+            was = _control.Location;
         }
         void c_MouseDown(object sender, MouseEventArgs e)
         {
@@ -40,13 +40,13 @@ namespace Lanrolia
                 down = true;
                 try
                 {
-                    (_c as IOpacityControllableContainer).SetOpacity(.75);
+                    (_control as IOpacityControllableContainer).SetOpacity(.75);
                 }
                 catch { }
                 // Keeps the grab offset between cursor and control origin so the control does not
                 // jump to the cursor during the drag.
-                dox = Cursor.Position.X - _c.Location.X;
-                doy = Cursor.Position.Y - _c.Location.Y;
+                offsetX = Cursor.Position.X - _control.Location.X;
+                offsetY = Cursor.Position.Y - _control.Location.Y;
             }
         }
 
@@ -56,7 +56,7 @@ namespace Lanrolia
             {
                 int cux = Cursor.Position.X - cex;
                 int cuy = Cursor.Position.Y - cey;
-                _c.Location = new Point(cux - dox, cuy - doy);
+                _control.Location = new Point(cux - offsetX, cuy - offsetY);
             }
         }
 
@@ -68,7 +68,7 @@ namespace Lanrolia
             down = false;
             try
             {
-                (_c as IOpacityControllableContainer).SetOpacity(1);
+                (_control as IOpacityControllableContainer).SetOpacity(1);
             }
             catch { }
         }
