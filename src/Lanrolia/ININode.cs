@@ -8,7 +8,7 @@ namespace Lanrolia
     /// </summary>
     public class ININode
     {
-        private string _n = null;
+        private string _name = null;
         private bool _ignoreCase = false;
         private List<INIValue> _values = new List<INIValue>();
         /// <summary>
@@ -16,10 +16,10 @@ namespace Lanrolia
         /// </summary>
         public ININode(string name, bool ignoreCase)
         {
-            _n = name;
+            _name = name;
             _ignoreCase = ignoreCase;
         }
-        public string Name { get { return _n; } }
+        public string Name { get { return _name; } }
         public List<INIValue> Values { get { return _values; } }
         public void AddValue(INIValue v)
         {

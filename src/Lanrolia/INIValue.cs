@@ -5,14 +5,14 @@ namespace Lanrolia
     /// </summary>
     public class INIValue
     {
-        private string _n = null;
-        private string _v = null;
+        private string _name = null;
+        private string _value = null;
         public INIValue(string name, string value)
         {
-            _n = name;
-            _v = value;
+            _name = name;
+            _value = value;
         }
-        public string Name { get { return _n; } }
-        public string Value { get { return _v; } }
+        public string Name { get { return _name; } }
+        public string Value { get { return _value; } }
     }
 }
