@@ -281,7 +281,7 @@ namespace IvmpGuiEditor
             if (this.GuiTypeName.ToLower() != "guitext")
                 result += this.GuiPosition.GetCode(GuiVariableName, "Position") + "\r\n";
             else
-                result += PathTextControl(this).GetCode(GuiVariableName, "Position") + "\r\n";
+                result += PatchTextControl(this).GetCode(GuiVariableName, "Position") + "\r\n";
             for (int i = 0; i < GuiPropertiesKeys.Count; i++)
             {
                 result += GuiVariableName + ".setProperty(\"" + GuiPropertiesKeys[i] +
@@ -383,7 +383,7 @@ namespace IvmpGuiEditor
         /// The struct is a copy, so the element's own position is left unchanged; e.g. (100, 50)
         /// gives (96.5, 41).
         /// </summary>
-        public static VectorR PathTextControl(GUIElement text)
+        public static VectorR PatchTextControl(GUIElement text)
         {
             VectorR vect = text.GuiPosition;
             vect.x -= 3.5;
