@@ -65,22 +65,22 @@ namespace IvmpGuiEditor
         /// </summary>
         public static VectorR Parse(string s)
         {
-            VectorR x = new VectorR();
+            VectorR result = new VectorR();
             string[] spl = s.Trim().ToLower().Split(new char[]{',',';'});
             if (spl.Length != 3)
                 throw new FormatException("Supported format:\t {float}, {float}, {bool}");
-            bool r1 = double.TryParse(spl[0].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out x.x);
+            bool r1 = double.TryParse(spl[0].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out result.x);
             if (!r1)
                 throw new ArgumentException("[1] float? " + spl[0]);
-            bool r2 = double.TryParse(spl[1].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out x.y);
+            bool r2 = double.TryParse(spl[1].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out result.y);
             if (!r2)
                 throw new ArgumentException("[2] float? " + spl[1]);
             // The value was already lowercased, so "True" and "TRUE" are accepted alike;
             // bool.TryParse allows surrounding whitespace.
-            bool r3 = bool.TryParse(spl[2].ToLower(), out x.relative);
+            bool r3 = bool.TryParse(spl[2].ToLower(), out result.relative);
             if (!r3)
                 throw new ArgumentException("[3] boolean? " + spl[2]);
-            return x;
+            return result;
         }
         /// <summary>
         /// Rounds each component up, so 0.01 becomes a width of 1 pixel.
