@@ -39,8 +39,8 @@ namespace IvmpGuiEditor
         /// </summary>
         public string GetCode(string variableName, string paramName)
         {
-            string str = DoubleToString(x).Replace(",", ".") + ", "
-                + DoubleToString(y).Replace(",", ".");
+            string str = DoubleToString(x) + ", "
+                + DoubleToString(y);
             str += ", " + relative.ToString().ToLower() + ")";
             return variableName + ".set" + paramName + "(" + str + ";";
         }
